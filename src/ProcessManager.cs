@@ -29,7 +29,7 @@ namespace OmniRig.UnixProcess
                     ProcessStartInfo startterinfo = new ProcessStartInfo("mono", "\"" + path + "\" -run");
                     startterinfo.UseShellExecute = false;
 
-                    Process.Start(startterinfo);
+                    Process.Start(startterinfo)?.Dispose();
                     int counter = 0;
                     while (ServerManager.ServerIsRunning == false)
                     {
