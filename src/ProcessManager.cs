@@ -26,10 +26,10 @@ namespace OmniRig.UnixProcess
                 {
                     // The path is wrapped in quotes so that a path containing spaces stays one
                     // argument.
-                    ProcessStartInfo startterinfo = new ProcessStartInfo("mono", "\"" + path + "\" -run");
-                    startterinfo.UseShellExecute = false;
+                    ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + path + "\" -run");
+                    startInfo.UseShellExecute = false;
 
-                    Process.Start(startterinfo)?.Dispose();
+                    Process.Start(startInfo)?.Dispose();
                     int counter = 0;
                     while (ServerManager.ServerIsRunning == false)
                     {
