@@ -54,14 +54,14 @@ namespace OmniRig.UnixProcess
             }
             catch (ServerManagerException ee)
             {
-                Dialog req = new MessageDialog(null,
+                Dialog dialog = new MessageDialog(null,
                     DialogFlags.Modal,
                     MessageType.Error,
                     ButtonsType.Ok,
                     ee.Message);
                 // Run blocks until the user presses OK.
-                req.Run();
-                req.Destroy();
+                dialog.Run();
+                dialog.Destroy();
                 return false;
             }
         }
