@@ -52,13 +52,13 @@ namespace OmniRig.UnixProcess
                     throw new ServerManagerException("Unable to start the OmniRig.Server.");
                 }
             }
-            catch (ServerManagerException ee)
+            catch (ServerManagerException ex)
             {
                 Dialog dialog = new MessageDialog(null,
                     DialogFlags.Modal,
                     MessageType.Error,
                     ButtonsType.Ok,
-                    ee.Message);
+                    ex.Message);
                 // Run blocks until the user presses OK.
                 dialog.Run();
                 dialog.Destroy();
